@@ -90,6 +90,7 @@ public class houseadnew : MonoBehaviour
 	void OnDestroy(){
 		
 		print("bye ads");
+		Destroy(bannerimg);
 	}
 
 	public List<EventDelegate> onClick = new List<EventDelegate>();

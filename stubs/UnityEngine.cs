@@ -12,7 +12,7 @@ namespace UnityEngine {
 	public class Shader {}
 	public class Texture { public int width, height; }
 	public class Texture2D : Texture {
-		public Texture2D(int width, int height, TextureFormat format, bool mipmap) { this.width = width; this.height = height; }
+		public Texture2D(int width, int height, TextureFormat format, bool mipmap) {}
 	}
 	public class Material { public Texture mainTexture; }
 	public static class Screen { public static int width; }
@@ -48,6 +48,7 @@ namespace UnityEngine {
 	public class MonoBehaviour {
 		public GameObject gameObject;
 		public static void print(object message) => Debug.Log(message);
+		public static void Destroy(object obj) {}
 		// Runs the coroutine through at once; as in Unity, an exception ends it and is logged.
 		public void StartCoroutine(IEnumerator routine) {
 			try { while (routine.MoveNext()) {} } catch (Exception e) { Debug.Log(e); }
