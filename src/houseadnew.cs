@@ -27,8 +27,8 @@ public class houseadnew : MonoBehaviour
 		// image URL. Fewer parts throw and end the coroutine.
 		string[] arr = www.text.Split(new string[] { "-vg-" }, StringSplitOptions.None);
 		
-		bannerurl=arr[1].ToString() ;
-		www = new WWW(arr[2].ToString());
+		bannerurl=arr[1];
+		www = new WWW(arr[2]);
 		bannerimg = new Texture2D(300, 250, TextureFormat.RGB24, false);
 		yield return www;
 		www.LoadImageIntoTexture(bannerimg);
